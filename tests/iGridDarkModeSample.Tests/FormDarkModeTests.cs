@@ -287,10 +287,12 @@ namespace iGridDarkModeSample.Tests {
         public void FooterCheckBoxShowsAFooterStrip() {
             int bottom = grid.CellArea.Bottom;
             Rectangle strip = new Rectangle(grid.CellRect(0, 0).X, bottom - 20, 40, 20);
-            string without = Pixels(Shot(), strip);
+            // The footer is painted as a header strip, in the control colour that cells don't use
+            string control = SystemColors.Control.ToArgb() + ",";
+            Assert.DoesNotContain(control, Pixels(Shot(), strip));
             Check("checkBoxFooter", true);
             Assert.True(grid.CellArea.Bottom < bottom);
-            Assert.NotEqual(without, Pixels(Shot(), strip));
+            Assert.Contains(control, Pixels(Shot(), strip));
             Check("checkBoxFooter", false);
             Assert.Equal(bottom, grid.CellArea.Bottom);
         }
