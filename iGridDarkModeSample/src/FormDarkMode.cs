@@ -14,9 +14,9 @@ namespace iGridDarkModeSample {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Button button1;
         private TenTec.Windows.iGridLib.iGrid iGrid1;
-        private TenTec.Windows.iGridLib.iGCellStyle iGrid2DefaultCellStyle;
-        private TenTec.Windows.iGridLib.iGColHdrStyle iGrid2DefaultColHdrStyle;
-        private TenTec.Windows.iGridLib.iGCellStyle iGrid2RowTextColCellStyle;
+        private TenTec.Windows.iGridLib.iGCellStyle iGrid1DefaultCellStyle;
+        private TenTec.Windows.iGridLib.iGColHdrStyle iGrid1DefaultColHdrStyle;
+        private TenTec.Windows.iGridLib.iGCellStyle iGrid1RowTextColCellStyle;
         private TenTec.Windows.iGridLib.iGDropDownList iGDropDownList1;
         private System.Windows.Forms.CheckBox checkBox1;
         private System.Windows.Forms.TextBox textBox1;
@@ -375,9 +375,9 @@ namespace iGridDarkModeSample {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormDarkMode));
             button1 = new System.Windows.Forms.Button();
             iGrid1 = new TenTec.Windows.iGridLib.iGrid();
-            iGrid2DefaultCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
-            iGrid2DefaultColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
-            iGrid2RowTextColCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
+            iGrid1DefaultCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
+            iGrid1DefaultColHdrStyle = new TenTec.Windows.iGridLib.iGColHdrStyle(true);
+            iGrid1RowTextColCellStyle = new TenTec.Windows.iGridLib.iGCellStyle(true);
             iGDropDownList1 = new TenTec.Windows.iGridLib.iGDropDownList(this.components);
             checkBox1 = new System.Windows.Forms.CheckBox();
             textBox1 = new System.Windows.Forms.TextBox();
@@ -415,8 +415,8 @@ namespace iGridDarkModeSample {
             // iGrid1
             iGrid1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             iGrid1.DefaultAutoGroupRow.Height = 21;
-            iGrid1.DefaultCol.CellStyle = iGrid2DefaultCellStyle;
-            iGrid1.DefaultCol.ColHdrStyle = iGrid2DefaultColHdrStyle;
+            iGrid1.DefaultCol.CellStyle = iGrid1DefaultCellStyle;
+            iGrid1.DefaultCol.ColHdrStyle = iGrid1DefaultColHdrStyle;
             iGrid1.DefaultRow.Height = 21;
             iGrid1.DefaultRow.NormalCellHeight = 21;
             iGrid1.Location = new System.Drawing.Point(16, 13);
