@@ -262,7 +262,7 @@ namespace iGridDarkModeSample {
         private void iGrid1_CustomDrawRowHdrForeground(System.Object sender, TenTec.Windows.iGridLib.iGCustomDrawRowHdrForegroundEventArgs e) {
             // Only rows 0 to 5 get a custom glyph, because each row index is cast directly to an
             // iGRowHdrGlyph value; other rows keep the default header painting.
-            if ((0 <= e.RowIndex && e.RowIndex < 6)) {
+            if (0 <= e.RowIndex && e.RowIndex < 6) {
                 // Display a different glyph in the rowheader of the 6 first rows
                 iGRowHdrGlyph glyph = (iGRowHdrGlyph)e.RowIndex;
                 // The glyph fills the whole glyph area supplied by the event, so it follows any
@@ -356,7 +356,7 @@ namespace iGridDarkModeSample {
         protected override void Dispose(bool disposing) {
             // Managed components are released only on explicit disposal, not from a finalizer.
             if (disposing) {
-                if (!(this.components == null))
+                if (this.components != null)
                     this.components.Dispose();
             }
 
@@ -404,7 +404,7 @@ namespace iGridDarkModeSample {
             groupBox1.SuspendLayout();
             SuspendLayout();
             // button1
-            button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            button1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             button1.Location = new System.Drawing.Point(526, 13);
             button1.Margin = new System.Windows.Forms.Padding(2, 1, 2, 1);
             button1.Name = "button1";
@@ -413,7 +413,7 @@ namespace iGridDarkModeSample {
             button1.Text = "Button";
             button1.UseVisualStyleBackColor = true;
             // iGrid1
-            iGrid1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            iGrid1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             iGrid1.DefaultAutoGroupRow.Height = 21;
             iGrid1.DefaultCol.CellStyle = iGrid1DefaultCellStyle;
             iGrid1.DefaultCol.ColHdrStyle = iGrid1DefaultColHdrStyle;
@@ -501,7 +501,7 @@ namespace iGridDarkModeSample {
             labelInfo.TabIndex = 15;
             labelInfo.Text = "Label";
             // groupBoxRenderingStyle
-            groupBoxRenderingStyle.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            groupBoxRenderingStyle.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
             groupBoxRenderingStyle.Controls.Add(radioButtonLookOS);
             groupBoxRenderingStyle.Controls.Add(radioButtonLookFlat);
             groupBoxRenderingStyle.Controls.Add(radioButtonLook3D);
@@ -514,7 +514,7 @@ namespace iGridDarkModeSample {
             groupBoxRenderingStyle.TabStop = false;
             groupBoxRenderingStyle.Text = "Rendering Style";
             // groupBoxOtherOptions
-            groupBoxOtherOptions.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            groupBoxOtherOptions.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
             groupBoxOtherOptions.Controls.Add(checkBoxFooter);
             groupBoxOtherOptions.Controls.Add(checkBoxFrozenArea);
             groupBoxOtherOptions.Controls.Add(checkBoxMultiSelect);
@@ -598,7 +598,7 @@ namespace iGridDarkModeSample {
             checkBoxRightToLeft.UseVisualStyleBackColor = true;
             checkBoxRightToLeft.CheckedChanged += new System.EventHandler(checkBoxRightToLeft_CheckedChanged);
             // groupBox1
-            groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            groupBox1.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
             groupBox1.Controls.Add(radioButtonFocusSilver);
             groupBox1.Controls.Add(radioButtonFocusDefault);
             groupBox1.Controls.Add(radioButtonFocusBlue);
